@@ -173,14 +173,14 @@ namespace Dolphin50
         /// the lane's final time only when this is the event's last split, otherwise 0. splitNumber
         /// is 1-based and must be at least 1.
         /// </summary>
-        public int addSplit(int splitNumber, TimerDesignation timerLetter, int eventNumber, int splitTime)
+        public int addSplit(int splitNumber, TimerDesignation timerLetter, int eventIndex, int splitTime)
         {
             int RecordedTimes = 0;
             int TemporaryTime = 0;
             int TimesReceived = 0;
 
             var selectedRow = Data.dataSet.Tables["EventsTable"].AsEnumerable()
-                .Where(x => x.Field<Int32>("eventNumber") == eventNumber).FirstOrDefault();
+                .Where(x => x.Field<Int32>("eventIndex") == eventIndex).FirstOrDefault();
             // Returns 0 without recording anything if the event is no longer in the table.
             if (selectedRow == null)
                 return 0;    // Event was deleted on us, quit

@@ -267,6 +267,31 @@ namespace Dolphin50.Controls
         }
 
 
+        /// <summary>
+        /// The race shown, as text for the race log: the event and heat, then a line for each lane
+        /// with an entry in lane order, with the place, time and marks as ranked on this screen.
+        /// </summary>
+        public string getRaceLogText()
+        {
+            DataRow eventRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().First(x => x.Field<int>("eventIndex") == Globals.displayEventIndex);
+            string eventNumber = eventRow.Field<string>("eventNumber");
+            string text = "Event: " + (eventNumber == "" ? "(" + Globals.displayEventIndex + ")" : eventNumber) + "  " +
+                          eventRow.Field<string>("eventName") + "  Heat: " + Globals.displayHeat + "\r\n";
+
+            List<int> enteredLanes = Data.dataSet.Tables["LaneEntriesTable"].AsEnumerable()
+                .Where(x => x.Field<int>("eventIndex") == Globals.displayEventIndex && x.Field<int>("heatNumber") == Globals.displayHeat)
+                .Select(x => x.Field<int>("laneNumber")).ToList();
+            foreach (RaceDataLine line in displayedLines.Where(x => enteredLanes.Contains(x.laneNumber)))
+            {
+                int lane = Globals.StartWithLaneZero ? line.laneNumber - 1 : line.laneNumber;
+                string marks = ((line.dq ? "DQ " : "") + (line.laneEmpty ? "Empty" : "")).Trim();
+                text += String.Format("{0,-6}{1,-7}{2,-13}{3}", lane, Utils.getPlaceString(line.place),
+                    Utils.convertTimeToString(line.finalTime, true), marks).TrimEnd() + "\r\n";
+            }
+            return text;
+        }
+
+
         private void prevEventBtn_Click(object sender, EventArgs e)
         {
             // Event index stays within 1 to 999. Moving to another event starts again at heat 1.

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using static Dolphin50.DolphinInterface;
+using DolphinInterface;
 
 namespace Dolphin50.Controls
 {

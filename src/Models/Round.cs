@@ -1,0 +1,9 @@
+namespace Dolphin50.Models
+{
+    public enum Round
+    {
+        All,
+        Prelim,
+        Final
+    }
+}
