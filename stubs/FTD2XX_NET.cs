@@ -137,8 +137,8 @@ namespace FTD2XX_NET
 
     /// <summary>
     /// Queues what arrives until the connection closes. While bytes wait, the notification handle
-    /// is set again every 100 ms, so a wake-up taken by another waiter on the same handle is not
-    /// lost.
+    /// is set again every millisecond, so a wake-up taken by another waiter on the same handle is
+    /// not lost.
     /// </summary>
     private void receive()
     {
@@ -147,7 +147,12 @@ namespace FTD2XX_NET
       {
         while (true)
         {
-          if (client.Client.Poll(100000, SelectMode.SelectRead))
+          int waitMicroseconds;
+          lock (received)
+          {
+            waitMicroseconds = received.Count > 0 ? 1000 : 100000;
+          }
+          if (client.Client.Poll(waitMicroseconds, SelectMode.SelectRead))
           {
             int count = stream.Read(buffer, 0, buffer.Length);
             if (count == 0)

@@ -285,7 +285,7 @@ namespace Dolphin50.Controls
             {
                 int lane = Globals.StartWithLaneZero ? line.laneNumber - 1 : line.laneNumber;
                 string marks = ((line.dq ? "DQ " : "") + (line.laneEmpty ? "Empty" : "")).Trim();
-                text += String.Format("{0,-6}{1,-7}{2,-13}{3}", lane, Utils.getPlaceString(line.place),
+                text += String.Format("{0,-6}{1,-6}{2,-13}{3}", lane, Utils.getPlaceString(line.place),
                     Utils.convertTimeToString(line.finalTime, true), marks).TrimEnd() + "\r\n";
             }
             return text;

@@ -196,7 +196,11 @@ namespace Dolphin50.Dialogs
 			// Set before the call so that status messages raised while programDevice runs are
 			// accepted by processProgrammingMessage.
 			programming = true;
-			Globals.dolphinIf.programDevice( fileData, selectedDevice );
+			// A file that is refused never starts the upload, so its status is shown here.
+			ProgrammingMessage refusal = new ProgrammingMessage();
+			refusal.status = Globals.dolphinIf.programDevice( fileData, selectedDevice );
+			if ( refusal.status != ProgrammingStatus.OK )
+				processProgrammingMessage( refusal );
 		}
 
 		private void cancelBtn_Click(object sender, System.EventArgs e)

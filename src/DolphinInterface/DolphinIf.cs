@@ -326,6 +326,7 @@ namespace DolphinInterface
         {
           // The upload runs on its own thread and returns OK straight away; the real outcome
           // arrives through ProgrammingUpdateMessage.
+          programming = true;
           System.Threading.Thread progThread = new System.Threading.Thread(this.program);
           progThread.Name = "Programming Thread";
           progThread.IsBackground = true;

@@ -71,12 +71,21 @@ namespace Dolphin50.Tests
         public void ATimerSilentFor15TicksHides()
         {
             app.Base.Send(Frames.Timer(6, 2, MessageState.Reset, 0, 0));
-            Control box = app.Ui(() => Lane(6).Controls["timerBBox"]);
+            TimerBox box = app.Ui(() => (TimerBox)Lane(6).Controls["timerBBox"]);
             app.WaitFor(() => box.Visible, "the timer to show");
-            app.Ui(() => { for (int tick = 0; tick < 14; tick++) Lane(6).processTimeoutTimerTick(); });
-            Assert.True(app.Ui(() => box.Visible));
-            app.Ui(() => Lane(6).processTimeoutTimerTick());
-            Assert.False(app.Ui(() => box.Visible));
+            // A signal sets 15 ticks; the window's own one-second timer may already have taken one.
+            int left = app.Ui(() => box.timeoutCounter);
+            Assert.InRange(left, 14, 15);
+            bool[] visible = app.Ui(() =>
+            {
+                int ticks = box.timeoutCounter;
+                for (int tick = 1; tick < ticks; tick++)
+                    Lane(6).processTimeoutTimerTick();
+                bool beforeLast = box.Visible;
+                Lane(6).processTimeoutTimerTick();
+                return new[] { beforeLast, box.Visible };
+            });
+            Assert.Equal(new[] { true, false }, visible);
         }
 
         [Fact]
