@@ -87,7 +87,9 @@ namespace Dolphin50.Controls
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
-            graphics.DrawString(buttonText, Globals.font138Bold, new SolidBrush(Color.White), layoutRectangle, stringFormat);
+            graphics.DrawString(buttonText, Globals.font138Bold, Brushes.White, layoutRectangle, stringFormat);
+            stringFormat.Dispose();
+            solidBrush.Dispose();
         }
 
         private void DirectionButton_MouseDown(object sender, MouseEventArgs e)

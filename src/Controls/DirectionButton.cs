@@ -40,12 +40,12 @@ namespace Dolphin50.Controls
             switch (directionBtnDirection)
             {
                 case DirectionBtnDirection.UP:
-                    graphics.DrawLine(pen, 15, 20, 23, 10);
-                    graphics.DrawLine(pen, 15, 20, 7, 10);
-                    break;
-                case DirectionBtnDirection.DOWN:
                     graphics.DrawLine(pen, 15, 10, 23, 20);
                     graphics.DrawLine(pen, 15, 10, 7, 20);
+                    break;
+                case DirectionBtnDirection.DOWN:
+                    graphics.DrawLine(pen, 15, 20, 23, 10);
+                    graphics.DrawLine(pen, 15, 20, 7, 10);
                     break;
                 case DirectionBtnDirection.LEFT:
                     graphics.DrawLine(pen, 10, 15, 20, 8);
@@ -56,6 +56,8 @@ namespace Dolphin50.Controls
                     graphics.DrawLine(pen, 10, 22, 20, 15);
                     break;
             }
+            solidBrush.Dispose();
+            pen.Dispose();
         }
 
         private void DirectionButton_MouseDown(object sender, MouseEventArgs e)

@@ -258,11 +258,12 @@ namespace Dolphin50.Controls {
 					cGood = true;
 				}
 
-				// With no eligible box, only the label is cleared. finalTime keeps its earlier
-				// value, and listeners are still notified below.
+				// With no eligible box, the label and finalTime are cleared, and listeners are
+				// still notified below.
 				if ((!aGood) && (!bGood) && (!cGood)) {
 					// no timerboxes are eligible to generate a time
 					timeLbl.Text = "";
+					finalTime = 0;
 				} else if ((aGood) && (!bGood) && (!cGood)) {
 					// only use the time of the A timer
 					timeLbl.Text = Utils.convertTimeToString(aStatus.time, true);
@@ -417,6 +418,7 @@ namespace Dolphin50.Controls {
 			Graphics g = e.Graphics;
 			SolidBrush b = new SolidBrush(Color.Black);
 			g.FillRectangle(b, 2, 2, 26, 26);
+			b.Dispose();
 			if (dq) {
 				Image image = Resources.check_icon;
 				e.Graphics.DrawImage(image, 0, 0, 30, 30);
@@ -447,6 +449,7 @@ namespace Dolphin50.Controls {
 			Graphics g = e.Graphics;
 			SolidBrush b = new SolidBrush(Color.Black);
 			g.FillRectangle(b, 2, 2, 26, 26);
+			b.Dispose();
 			if (laneEmpty) {
 				Image image = Resources.check_icon;
 				e.Graphics.DrawImage(image, 0, 0, 30, 30);
@@ -462,6 +465,9 @@ namespace Dolphin50.Controls {
 		protected override void Dispose(bool disposing) {
 			if (disposing && (components != null)) {
 				components.Dispose();
+			}
+			if (disposing) {
+				splitDisplayTimer.Dispose();
 			}
 
 			base.Dispose(disposing);

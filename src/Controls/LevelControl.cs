@@ -57,47 +57,51 @@ namespace Dolphin50.Controls
       StringFormat sf = new StringFormat();
       sf.Alignment = StringAlignment.Center;
       sf.LineAlignment = StringAlignment.Center;
+      SolidBrush wellBrush = new SolidBrush(Color.FromArgb(0, 0, 60));
 
       // A level of zero or less draws no signal gauge.
       if (levelProp > 0)
       {
-        e.Graphics.FillRectangle(new SolidBrush(Color.White), 65, 5, 79, 21);
-        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 60)), 68, 8, 73, 15);
+        e.Graphics.FillRectangle(Brushes.White, 65, 5, 79, 21);
+        e.Graphics.FillRectangle(wellBrush, 68, 8, 73, 15);
         // Levels below 90 draw red; 90 and above draw green.
         if (levelProp < 90)
         {
           // The bar is level * 0.72 px wide inside the 73 px well, so 100 gives 72 px and 50 gives
           // 36 px.
-          e.Graphics.FillRectangle(new SolidBrush(Color.Red), 69, 9, (int)(levelProp * .72), 13);
+          e.Graphics.FillRectangle(Brushes.Red, 69, 9, (int)(levelProp * .72), 13);
         }
         else
         {
-          e.Graphics.FillRectangle(new SolidBrush(Color.Green), 69, 9, (int)(levelProp * .72), 13);
+          e.Graphics.FillRectangle(Brushes.Green, 69, 9, (int)(levelProp * .72), 13);
         }
       }
 
       // A battery level of zero or less draws no battery icon.
       if (battLevelProp > 0)
       {
-        e.Graphics.FillRectangle(new SolidBrush(Color.White), 155, 5, 33, 21);
-        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(0, 0, 60)), 158, 8, 27, 15);
+        e.Graphics.FillRectangle(Brushes.White, 155, 5, 33, 21);
+        e.Graphics.FillRectangle(wellBrush, 158, 8, 27, 15);
         // Draws the battery terminal to the right of the box.
-        e.Graphics.FillRectangle(new SolidBrush(Color.White), 188, 9, 4, 13);
+        e.Graphics.FillRectangle(Brushes.White, 188, 9, 4, 13);
         if (battLevelProp < 25)
         {
           // The bar is battLevel * 0.25 px wide inside the 27 px well, so 100 gives 25 px and 40
           // gives 10 px. It is red below 25, yellow below 50 and green from 50.
-          e.Graphics.FillRectangle(new SolidBrush(Color.Red), 159, 9, (int)(battLevelProp * .25), 13);
+          e.Graphics.FillRectangle(Brushes.Red, 159, 9, (int)(battLevelProp * .25), 13);
         }
         else if (battLevelProp < 50)
         {
-          e.Graphics.FillRectangle(new SolidBrush(Color.Yellow), 159, 9, (int)(battLevelProp * .25), 13);
+          e.Graphics.FillRectangle(Brushes.Yellow, 159, 9, (int)(battLevelProp * .25), 13);
         }
         else
         {
-          e.Graphics.FillRectangle(new SolidBrush(Color.Green), 159, 9, (int)(battLevelProp * .25), 13);
+          e.Graphics.FillRectangle(Brushes.Green, 159, 9, (int)(battLevelProp * .25), 13);
         }
       }
+      wellBrush.Dispose();
+      sf.Dispose();
+      font.Dispose();
     }
   }
 }

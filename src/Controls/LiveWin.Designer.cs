@@ -22,6 +22,10 @@ namespace Dolphin50.Controls
       {
         components.Dispose();
       }
+      if (disposing)
+      {
+        timeoutTimer.Dispose();
+      }
       base.Dispose(disposing);
     }
 

@@ -55,7 +55,7 @@ using DolphinInterface;
       timeoutTimer = new System.Windows.Forms.Timer();
       timeoutTimer.Interval = 1000;
       timeoutTimer.Tick += new EventHandler(timeoutTimer_Tick);
-      // Ticks every second on the UI thread; each lane handles its own timeout.
+      // Ticks every second on the UI thread; each lane handles its own timeout. Dispose stops it.
       timeoutTimer.Start();
     }
 
@@ -187,12 +187,13 @@ using DolphinInterface;
 
       System.Data.DataTable dataTableLaneEntries = Data.dataSet.Tables["LaneEntriesTable"];
       // The matches are copied to a list before any row is deleted, so the table is not changed
-      // while it is being enumerated.
+      // while it is being enumerated. Removing, not only marking them deleted, keeps the searches
+      // below from reading deleted rows.
       var laneEntriesRowsToDelete = dataTableLaneEntries.AsEnumerable()
           .Where(x => x.Field<int>("eventIndex") == Globals.currentEventIndex &&
                       x.Field<int>("heatNumber") == Globals.currentHeat).ToList();
 
-      laneEntriesRowsToDelete.ForEach(row => row.Delete());
+      laneEntriesRowsToDelete.ForEach(row => dataTableLaneEntries.Rows.Remove(row));
 
       // Now add the lane entries
 

@@ -216,6 +216,7 @@ namespace Dolphin50.Controls {
 				Graphics g = e.Graphics;
 				SolidBrush b = new SolidBrush(Color.Black);
 				g.FillRectangle(b, 4, 4, 22, 22);
+				b.Dispose();
 			}
 		} // end of dqPnl_Paint
 
@@ -268,6 +269,7 @@ namespace Dolphin50.Controls {
 				Graphics g = e.Graphics;
 				SolidBrush b = new SolidBrush(Color.Black);
 				g.FillRectangle(b, 4, 4, 22, 22);
+				b.Dispose();
 			}
 		} // end of emptyPnl_Paint
 

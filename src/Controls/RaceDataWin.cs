@@ -105,10 +105,11 @@ namespace Dolphin50.Controls
 
         public void clearCurrentDisplayRace()
         {
-            // ToList takes a copy before any row is deleted, because deleting rows while
-            // enumerating the table itself would throw.
+            // ToList takes a copy before any row is removed, because removing rows while
+            // enumerating the table itself would throw. Removed rather than marked deleted, so
+            // displayRace reads no deleted row.
             Data.dataSet.Tables["LaneEntriesTable"].AsEnumerable().Where(x => x.Field<int>("eventIndex") == Globals.displayEventIndex &&
-                                      x.Field<int>("heatNumber") == Globals.displayHeat).ToList().ForEach(row => row.Delete());
+                                      x.Field<int>("heatNumber") == Globals.displayHeat).ToList().ForEach(row => Data.dataSet.Tables["LaneEntriesTable"].Rows.Remove(row));
             displayRace();
         }
 

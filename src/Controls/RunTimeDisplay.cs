@@ -232,6 +232,7 @@ namespace Dolphin50.Controls
                 g.FillRectangle(brush, 71, 17, 4, 4);
                 g.FillRectangle(brush, 71, 37, 4, 4);
             }
+            brush.Dispose();
         }
 
         //

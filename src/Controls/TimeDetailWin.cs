@@ -247,8 +247,8 @@ namespace Dolphin50.Controls
             {
                 int timeInHundreths=editTime();
 
-                // Only a positive result updates the label and notifies listeners.
-                if (timeInHundreths > 0)
+                // Any time editTime stored, zero included, updates the label and notifies listeners.
+                if (timeInHundreths > -1)
                 {
                     t1FLbl.Text = Utils.convertTimeToString(timeInHundreths, true);
                     // Raised after the label changes, with this control's lane number, so

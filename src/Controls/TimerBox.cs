@@ -83,11 +83,11 @@ namespace Dolphin50.Controls
 				// A signal restarts the countdown at 15 ticks. With no further signal the red
 				// warning shows from 12 and the box hides at 0.
 				timeoutCounter = 15;
+				// Restore the normal tint, because the timeout warning may have left it red.
+				BackColor = Color.FromArgb(10, 255, 255, 255);
 
 				if (!active)
 				{
-					// Restore the normal tint, because the timeout warning may have left it red.
-					BackColor = Color.FromArgb(10, 255, 255, 255);
 					Visible = true;
 					active = true;
 				}
@@ -304,6 +304,7 @@ namespace Dolphin50.Controls
 			// Black strip holding the lights: red on top, yellow in the middle, green at the
 			// bottom. The label starts at x 20.
 			g.FillRectangle(brush, 2, 2, 16, 37);
+			brush.Dispose();
 
 			// draw the circle
 			switch (timerState)

@@ -114,6 +114,7 @@ namespace Dolphin50.Controls {
             if (raceTextList.Count > 0) {
                 clearText();
                 textBox.Text = raceTextList.Last();
+                listIndex = raceTextList.Count - 1;
             }
             currentAB.setActive(true);
         } // end of currentAB_Click

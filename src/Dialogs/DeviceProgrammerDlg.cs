@@ -167,21 +167,21 @@ namespace Dolphin50.Dialogs
 				label1.Text = "Uploading Dolphin Scoreboard Code" + "\n" + "Do Not Interrupt";
 			}
 
-			if ( fileName.EndsWith( "DB2" ) )
+			if ( fileName.EndsWith( "DB2", StringComparison.OrdinalIgnoreCase ) )
 			{
-				// Matching is case-sensitive, so only an upper-case V2 extension switches to a V2
+				// A V2 extension, in either case as the file filter matches it, switches to a V2
 				// target; anything else keeps the V1 target set by the radio button.
 				selectedDevice = TargetDevice.BASE2 ;
 			}
-			if ( fileName.EndsWith( "DS2" ) )
+			if ( fileName.EndsWith( "DS2", StringComparison.OrdinalIgnoreCase ) )
 			{
 				selectedDevice = TargetDevice.STARTER2 ;
 			}
-			if ( fileName.EndsWith( "DT2" ) )
+			if ( fileName.EndsWith( "DT2", StringComparison.OrdinalIgnoreCase ) )
 			{
 				selectedDevice = TargetDevice.TIMERS2 ;
 			}
-			if (fileName.EndsWith("DD2"))
+			if (fileName.EndsWith("DD2", StringComparison.OrdinalIgnoreCase))
 			{
 				selectedDevice = TargetDevice.SCOREBOARD2;
 			}

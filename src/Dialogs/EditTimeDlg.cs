@@ -25,6 +25,7 @@ namespace Dolphin50.Dialogs
 			g.DrawLine(p, Width - 2, 1, Width - 2, Height - 2);
 			g.DrawLine(p, Width - 2, Height - 2, 1, Height - 2);
 			g.DrawLine(p, 1, Height - 2, 1, 1);
+			p.Dispose();
 		}
 
 		/// <summary>

@@ -325,8 +325,12 @@ namespace DolphinInterface
         else
         {
           // The upload runs on its own thread and returns OK straight away; the real outcome
-          // arrives through ProgrammingUpdateMessage.
+          // arrives through ProgrammingUpdateMessage. What an earlier upload left behind, a
+          // cancel, its start echo or a late reply, is cleared first.
           programming = true;
+          cancelProgrammingFlag = false;
+          progStartMsgRecieved = false;
+          progEventWaitHandle.Reset();
           System.Threading.Thread progThread = new System.Threading.Thread(this.program);
           progThread.Name = "Programming Thread";
           progThread.IsBackground = true;
@@ -343,7 +347,8 @@ namespace DolphinInterface
       cancelProgrammingFlag = true;
 
       Byte[] cmd = new Byte[6];
-      cmd[0] = PROG_END;
+      // The high bit marks STX, as in program().
+      cmd[0] = (Byte)(PROG_END | 0x80);
       cmd[1] = 0;
       cmd[2] = 0;
       cmd[3] = 0;
@@ -351,11 +356,11 @@ namespace DolphinInterface
       cmd[4] &= 0x7F;
       sendMessageToBase(cmd, 5);
 
-      cmd[0] = PROG_RESET;
+      cmd[0] = (Byte)(PROG_RESET | 0x80);
       cmd[1] = 0;
       cmd[2] = 0;
       cmd[3] = 0;
-      cmd[4] = (Byte)(cmd[0]);
+      cmd[4] = (Byte)PROG_RESET;
       sendMessageToBase(cmd, 5);
       ProgrammingMessage pmsg = new ProgrammingMessage();
       pmsg.status = ProgrammingStatus.PROGRAMMING_CANCELLED;
@@ -652,9 +657,11 @@ namespace DolphinInterface
         // resynchronise.
         if ((msgPtr != 0) || ((currByte & 0x80) != 0)) //Look for STX
         {
-          if ((msgPtr != 0) && ((currByte & 0x80) == 1))
+          // A new STX in the middle of a message drops the partial one and starts again with it.
+          if ((msgPtr != 0) && ((currByte & 0x80) != 0))
           {
-            msgPtr = 0;
+            msgBuff[0] = currByte;
+            msgPtr = 1;
           }
           else
           {
@@ -672,8 +679,8 @@ namespace DolphinInterface
                 if (checkSum == msgBuff[4])
                 {
                   tempChksum = (byte)(msgBuff[0] & 0x7F);
-                  // Only the first PROG_START echo is passed on; repeats are dropped until
-                  // program() finishes and clears the flag.
+                  // Only the first PROG_START echo is passed on; repeats are dropped until a
+                  // finished upload or the next one clears the flag.
                   if ((tempChksum != PROG_START) || (!progStartMsgRecieved))
                   {
                     if (tempChksum == PROG_START)

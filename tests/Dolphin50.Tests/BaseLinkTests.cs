@@ -57,6 +57,8 @@ namespace Dolphin50.Tests
                 badChecksum[10] ^= 0x01;
                 fakeBase.Send(badChecksum);
                 fakeBase.Send(Frames.Timer(5, 1, MessageState.Stop, 0, 0));
+                // A frame cut short is dropped at the next STX, which starts the next frame.
+                fakeBase.Send(Frames.Timer(6, 1, MessageState.Run, 1, 100).Take(4).ToArray());
                 fakeBase.Send(Frames.Timer(10, 3, MessageState.Run, 0, 0, off: true));
                 timer = Next(timers);
                 Assert.Equal(10, timer.lane);

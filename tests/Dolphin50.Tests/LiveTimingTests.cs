@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dolphin50.Controls;
@@ -65,6 +66,16 @@ namespace Dolphin50.Tests
             app.Click(app.Ui(() => Lane(3).Controls["dqPnl"]));
             Assert.Equal("1st", app.Text(Lane(3), "placeLbl"));
             Assert.Equal("2nd", app.Text(Lane(2), "placeLbl"));
+
+            // A stopped timer that turns off leaves its lane with no time and no place.
+            Swim(5, 1, 2950);
+            app.WaitFor(() => Lane(5).finalTime == 2950, "lane 5's time");
+            Assert.Equal("1st", app.Text(Lane(5), "placeLbl"));
+            app.Base.Send(Frames.Timer(5, 1, MessageState.Stop, 1, 2950, off: true));
+            app.WaitFor(() => Lane(5).finalTime == 0, "lane 5 to lose its time");
+            Assert.Equal("", app.Text(Lane(5), "timeLbl"));
+            Assert.Equal("", app.Text(Lane(5), "placeLbl"));
+            Assert.Equal("1st", app.Text(Lane(3), "placeLbl"));
         }
 
         [Fact]
@@ -73,6 +84,12 @@ namespace Dolphin50.Tests
             app.Base.Send(Frames.Timer(6, 2, MessageState.Reset, 0, 0));
             TimerBox box = app.Ui(() => (TimerBox)Lane(6).Controls["timerBBox"]);
             app.WaitFor(() => box.Visible, "the timer to show");
+            // Near the timeout the box turns red, and a signal turns it back.
+            app.Ui(() => { for (int tick = 0; tick < 4; tick++) Lane(6).processTimeoutTimerTick(); });
+            Assert.Equal(Color.FromArgb(30, 255, 0, 0), app.Ui(() => box.BackColor));
+            app.Base.Send(Frames.Timer(6, 2, MessageState.Reset, 0, 0));
+            app.WaitFor(() => box.timeoutCounter >= 14, "the signal");
+            Assert.Equal(Color.FromArgb(10, 255, 255, 255), app.Ui(() => box.BackColor));
             // A signal sets 15 ticks; the window's own one-second timer may already have taken one.
             int left = app.Ui(() => box.timeoutCounter);
             Assert.InRange(left, 14, 15);

@@ -228,6 +228,52 @@ namespace Dolphin50.Tests
                 int blocks = uploadBase.Count(UploadBase.LOAD_BLOCK);
                 Assert.True(uploadBase.Base.Silent(500) && blocks == uploadBase.Count(UploadBase.LOAD_BLOCK) && blocks < PAGES * BLOCKS, "the upload went on");
                 Assert.False(uploadBase.Messages.Any(m => m.status == ProgrammingStatus.FINISHED));
+                // The end and the reset go out as commands, with the STX bit.
+                lock (uploadBase.Received)
+                {
+                    Assert.Equal(new byte[] { 0xF1, 0, 0, 0, 0x71 }, uploadBase.Received.Single(c => (c[0] & 0x7F) == UploadBase.PROG_END));
+                    Assert.Equal(new byte[] { 0xF4, 0, 0, 0, 0x74 }, uploadBase.Received.Single(c => (c[0] & 0x7F) == UploadBase.PROG_RESET));
+                }
+
+                // The next upload on the same link runs to the end.
+                app.Ui(() => { });
+                while (uploadBase.Messages.TryTake(out message)) { }
+                Assert.Equal(ProgrammingStatus.OK, uploadBase.Link.programDevice(CodeFile(TargetDevice.BASE), TargetDevice.BASE));
+                Assert.Equal(ProgrammingStatus.FINISHED, uploadBase.Last());
+            }
+        }
+
+        [Fact]
+        public void AV2FileWithALowerCaseExtensionGoesToTheV2Device()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dolphin-test.dt2");
+            File.WriteAllBytes(path, CodeFile(TargetDevice.TIMERS2));
+            DolphinIf mainLink = app.Ui(() => Globals.dolphinIf);
+            using (UploadBase uploadBase = new UploadBase(app))
+            {
+                DeviceProgrammerDlg dialog = null;
+                try
+                {
+                    app.Ui(() =>
+                    {
+                        Globals.dolphinIf = uploadBase.Link;
+                        dialog = new DeviceProgrammerDlg();
+                        dialog.Show();
+                        ((RadioButton)dialog.Controls["timersRB"]).Checked = true;
+                        App.ClickNow(dialog.Controls["nextBtn"]);
+                        dialog.Controls["sourceFileTB"].Text = path;
+                        App.ClickNow(dialog.Controls["startBtn"]);
+                    });
+                    Assert.Equal(ProgrammingStatus.FINISHED, uploadBase.Last());
+                    Assert.Equal("Programming Finished\nReset all devices", app.Text(dialog, "label1"));
+                    lock (uploadBase.Received)
+                        Assert.Equal((byte)TargetDevice.TIMERS2, uploadBase.Received[0][2]);
+                }
+                finally
+                {
+                    app.Ui(() => { dialog.Close(); Globals.dolphinIf = mainLink; });
+                    File.Delete(path);
+                }
             }
         }
 
@@ -241,6 +287,14 @@ namespace Dolphin50.Tests
                 uploadBase.Link.programDevice(CodeFile(TargetDevice.SCOREBOARD), TargetDevice.SCOREBOARD);
                 Assert.Equal(ProgrammingStatus.BASE_NOT_RESPONDING, uploadBase.Last());
                 Assert.Equal(BLOCKS, uploadBase.Count(UploadBase.LOAD_BLOCK));
+
+                // The page echo comes late; once a status frame has been answered, a new upload runs to the end.
+                uploadBase.Base.Send(UploadBase.Reply(UploadBase.LOAD_PAGE, 0, 0));
+                uploadBase.Base.Send(Frames.Base(MessageState.Reset));
+                app.WaitFor(() => uploadBase.Count((int)MessageState.Reset) == 1, "the status reply");
+                uploadBase.Echo = UploadBase.EchoEach;
+                uploadBase.Link.programDevice(CodeFile(TargetDevice.SCOREBOARD), TargetDevice.SCOREBOARD);
+                Assert.Equal(ProgrammingStatus.FINISHED, uploadBase.Last());
             }
             // The start echoed with another device.
             using (UploadBase uploadBase = new UploadBase(app))

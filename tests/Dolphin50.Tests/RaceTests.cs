@@ -72,6 +72,12 @@ namespace Dolphin50.Tests
             // A race with no times is stored but turns no page.
             RunRace(3, 1);
             Assert.Equal(new[] { 2, 2 }, app.Ui(() => new[] { Globals.displayEventIndex, Globals.displayHeat }));
+
+            // A heat raced again replaces its rows, also when they were accepted, as loaded rows are.
+            app.Ui(() => Data.dataSet.AcceptChanges());
+            RunRace(2, 2, new[] { 4, 1, 2990 });
+            Assert.Equal(new[] { "00.00", "29.90" }, new[] { 1, 4 }.Select(l => app.Text(Line(l), "timeLbl")));
+            Assert.Equal("1st", app.Text(Line(4), "placeLbl"));
         }
 
         [Fact]
@@ -165,6 +171,13 @@ namespace Dolphin50.Tests
             Assert.Contains("2           29.00        DQ\r\n", first);
             app.Click(app.Find<ActionButton>(log, "nextAB"));
             Assert.Equal(second, app.Ui(() => log.getText()));
+
+            // Current goes back to the newest race, and paging goes on from there.
+            app.Click(app.Find<ActionButton>(log, "previousAB"));
+            app.Click(app.Find<ActionButton>(log, "currentAB"));
+            Assert.Equal(second, app.Ui(() => log.getText()));
+            app.Click(app.Find<ActionButton>(log, "previousAB"));
+            Assert.Equal(first, app.Ui(() => log.getText()));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dolphin50.Controls;
@@ -31,6 +32,26 @@ namespace Dolphin50.Tests
             app.Click(app.Find<ActionButton>("liveBtn"));
             Assert.True(app.Ui(() => app.Find<LiveWin>("liveWin").Visible && !app.Find<SignalsWin>("signalsWin").Visible));
             Assert.Equal(new System.Drawing.Rectangle(0, 130, 900, 500), app.Ui(() => app.Find<LiveWin>("liveWin").Bounds));
+        }
+
+        [Fact]
+        public void UpAndDownButtonsPointUpAndDown()
+        {
+            // The tip of the V is white, the gap between its arms black.
+            Func<DirectionBtnDirection, float[]> brightness = direction => app.Ui(() =>
+            {
+                using (DirectionButton button = new DirectionButton())
+                using (Bitmap bitmap = new Bitmap(31, 31))
+                {
+                    button.setDirection(direction);
+                    button.DrawToBitmap(bitmap, new Rectangle(0, 0, 31, 31));
+                    return new[] { bitmap.GetPixel(15, 11).GetBrightness(), bitmap.GetPixel(15, 19).GetBrightness() };
+                }
+            });
+            float[] up = brightness(DirectionBtnDirection.UP);
+            float[] down = brightness(DirectionBtnDirection.DOWN);
+            Assert.True(up[0] > 0.5 && up[1] < 0.5, "UP: " + string.Join(", ", up));
+            Assert.True(down[0] < 0.5 && down[1] > 0.5, "DOWN: " + string.Join(", ", down));
         }
 
         [Fact]
