@@ -198,8 +198,8 @@ namespace DolphinInterface
     public DolphinIf(System.Windows.Forms.Form mwindow)
     {
       mainWindow = mwindow;
-      currentEvent = (ushort)1;
-      currentHeat = (ushort)0;
+      currentEvent = 1;
+      currentHeat = 0;
       scoreboardEnabled = false;
       numberOfScoreboardLines = 10;
       numberOfLanesInPool = 10;
@@ -360,7 +360,7 @@ namespace DolphinInterface
       cmd[1] = 0;
       cmd[2] = 0;
       cmd[3] = 0;
-      cmd[4] = (Byte)PROG_RESET;
+      cmd[4] = PROG_RESET;
       sendMessageToBase(cmd, 5);
       ProgrammingMessage pmsg = new ProgrammingMessage();
       pmsg.status = ProgrammingStatus.PROGRAMMING_CANCELLED;
@@ -421,14 +421,14 @@ namespace DolphinInterface
     {
       object rtnValue = null;
       // The array is pinned so the GC cannot move it while PtrToStructure copies from its address.
-      System.Runtime.InteropServices.GCHandle pinchedArray = System.Runtime.InteropServices.GCHandle.Alloc(rawData, System.Runtime.InteropServices.GCHandleType.Pinned);
+      System.Runtime.InteropServices.GCHandle pinnedArray = System.Runtime.InteropServices.GCHandle.Alloc(rawData, System.Runtime.InteropServices.GCHandleType.Pinned);
       try
       {
-        rtnValue = System.Runtime.InteropServices.Marshal.PtrToStructure(pinchedArray.AddrOfPinnedObject(), overlayType);
+        rtnValue = System.Runtime.InteropServices.Marshal.PtrToStructure(pinnedArray.AddrOfPinnedObject(), overlayType);
       }
       finally
       {
-        pinchedArray.Free();
+        pinnedArray.Free();
       }
       return rtnValue;
     }
@@ -439,7 +439,7 @@ namespace DolphinInterface
       // The high bit marks STX; the base echoes the code back with bit 7 cleared, and that echo is
       // what gets compared.
       message[0] = (Byte)(PROG_START | 0x80);
-      message[1] = (Byte)(PAGE_CNT);
+      message[1] = PAGE_CNT;
       message[2] = targetDevice;
       message[3] = 0x00;
       message[4] = (Byte)(message[0] + message[1] + message[2] + message[3]);
@@ -461,7 +461,7 @@ namespace DolphinInterface
       {
         // The base must echo the page count and device type it was sent, or the upload stops
         // before any data goes out.
-        if ((progMsgType != PROG_START) || (progData1 != (byte)PAGE_CNT) || (progData2 != targetDevice))
+        if ((progMsgType != PROG_START) || (progData1 != PAGE_CNT) || (progData2 != targetDevice))
         {
           pmsg = new ProgrammingMessage();
           pmsg.status = ProgrammingStatus.COMMUNICATION_ERROR;
@@ -485,7 +485,7 @@ namespace DolphinInterface
             return;
           }
           message[0] = (Byte)(LOAD_BLOCK | 0x80);
-          message[1] = (Byte)(blockCntr);
+          message[1] = blockCntr;
           // The checksum byte is split into two nibbles so that each wire byte stays below 0x80.
           message[2] = (Byte)(progFileStruct.page[pageCntr].block[blockCntr].chksum >> 4);
           message[3] = (Byte)(progFileStruct.page[pageCntr].block[blockCntr].chksum & 0x0F);
@@ -508,7 +508,7 @@ namespace DolphinInterface
           {
             // The echo must name the same block index; a stale or reordered reply is treated as a
             // block error.
-            if ((progMsgType != LOAD_BLOCK) || (progData1 != (Byte)(blockCntr)))
+            if ((progMsgType != LOAD_BLOCK) || (progData1 != blockCntr))
             {
               pmsg = new ProgrammingMessage();
               pmsg.status = ProgrammingStatus.COMMUNICATION_ERROR_BLOCK_ERROR;
@@ -520,7 +520,7 @@ namespace DolphinInterface
           }
         }
         message[0] = (Byte)(LOAD_PAGE | 0x80);
-        message[1] = (Byte)(pageCntr);
+        message[1] = pageCntr;
         message[2] = (Byte)(progFileStruct.page[pageCntr].chksum >> 4);
         message[3] = (Byte)(progFileStruct.page[pageCntr].chksum & 0x0F);
         message[4] = (Byte)(message[0] + message[1] + message[2] + message[3]);
@@ -537,7 +537,7 @@ namespace DolphinInterface
         }
         else
         {
-          if ((progMsgType != LOAD_PAGE) || (progData1 != (Byte)(pageCntr)))
+          if ((progMsgType != LOAD_PAGE) || (progData1 != pageCntr))
           {
             pmsg = new ProgrammingMessage();
             pmsg.status = ProgrammingStatus.COMMUNICATION_ERROR;
@@ -554,7 +554,7 @@ namespace DolphinInterface
         forwardProgrammingMessage(pmsg);
       }
       message[0] = (Byte)(PROG_END | 0x80);
-      message[1] = (Byte)(1);
+      message[1] = 1;
       message[2] = (Byte)(progFileStruct.chksum >> 4);
       message[3] = (Byte)(progFileStruct.chksum & 0x0F);
       message[4] = (Byte)(message[0] + message[1] + message[2] + message[3]);
@@ -572,7 +572,7 @@ namespace DolphinInterface
       else
       {
         // The base must answer PROG_END with data 1, 0 to confirm the whole-image checksum.
-        if ((progMsgType != PROG_END) || (progData1 != (byte)1) || (progData2 != (Byte)0))
+        if ((progMsgType != PROG_END) || (progData1 != 1) || (progData2 != 0))
         {
           pmsg = new ProgrammingMessage();
           pmsg.status = ProgrammingStatus.COMMUNICATION_ERROR;
@@ -583,11 +583,11 @@ namespace DolphinInterface
         }
       }
       message[0] = (Byte)(PROG_RESET | 0x80);
-      message[1] = (Byte)(0x00);
-      message[2] = (Byte)(0x00);
-      message[3] = (Byte)(0x00);
+      message[1] = 0x00;
+      message[2] = 0x00;
+      message[3] = 0x00;
       // No summed checksum here; the reset command uses its bare code as the check byte.
-      message[4] = (byte)PROG_RESET;
+      message[4] = PROG_RESET;
       sendMessageToBase(message, 5);
       pmsg = new ProgrammingMessage();
       pmsg.status = ProgrammingStatus.FINISHED;
@@ -631,9 +631,7 @@ namespace DolphinInterface
           myFtdiDevice.Read(RxBuffer, RxBytes, ref BytesRead);
           readThreadMutex.ReleaseMutex();
 
-          {
-            processBytesRead(RxBuffer, BytesRead);
-          }
+          processBytesRead(RxBuffer, BytesRead);
         }
         catch (TimeoutException ex)
         {
@@ -646,11 +644,11 @@ namespace DolphinInterface
     {
       Byte currByte;
       Byte checkSum;
-      Byte tempChksum;
+      Byte commandCode;
 
       // Bytes are assembled across calls, so msgPtr and msgBuff carry a partial message from one
       // read into the next.
-      for (int bytePtr = 0; bytePtr < (long)bytesRead; bytePtr++)
+      for (int bytePtr = 0; bytePtr < bytesRead; bytePtr++)
       {
         currByte = buff[bytePtr];
         // Until a byte with bit 7 set (STX) arrives, input is discarded so framing can
@@ -678,20 +676,20 @@ namespace DolphinInterface
                 checkSum &= 0x7F;
                 if (checkSum == msgBuff[4])
                 {
-                  tempChksum = (byte)(msgBuff[0] & 0x7F);
+                  commandCode = (byte)(msgBuff[0] & 0x7F);
                   // Only the first PROG_START echo is passed on; repeats are dropped until a
                   // finished upload or the next one clears the flag.
-                  if ((tempChksum != PROG_START) || (!progStartMsgRecieved))
+                  if ((commandCode != PROG_START) || (!progStartMsgRecieved))
                   {
-                    if (tempChksum == PROG_START)
+                    if (commandCode == PROG_START)
                       progStartMsgRecieved = true;
-                    if ((tempChksum == PROG_START) ||
-                      (tempChksum == PROG_END) ||
-                      (tempChksum == LOAD_BLOCK) ||
-                      (tempChksum == LOAD_PAGE) ||
-                      (tempChksum == PROG_RESET))
+                    if ((commandCode == PROG_START) ||
+                      (commandCode == PROG_END) ||
+                      (commandCode == LOAD_BLOCK) ||
+                      (commandCode == LOAD_PAGE) ||
+                      (commandCode == PROG_RESET))
                     {
-                      progMsgType = tempChksum;
+                      progMsgType = commandCode;
                       progData1 = (byte)(msgBuff[1] & 0x7F);
                       progData2 = (byte)(msgBuff[2] & 0x7F);
                       progEventWaitHandle.Set();
@@ -717,10 +715,10 @@ namespace DolphinInterface
                 {
                   sendReponseToBase(msgBuff);
                 }
-                tempChksum = (byte)(msgBuff[0] & 0x7F);
-                if ((tempChksum == (byte)MessageType.BadMessage) || (tempChksum == (byte)MessageType.BaseMessage) ||
-                  (tempChksum == (byte)MessageType.TimerMessage) ||
-                  (tempChksum == (byte)MessageType.StarterMessage))
+                commandCode = (byte)(msgBuff[0] & 0x7F);
+                if ((commandCode == (byte)MessageType.BadMessage) || (commandCode == (byte)MessageType.BaseMessage) ||
+                  (commandCode == (byte)MessageType.TimerMessage) ||
+                  (commandCode == (byte)MessageType.StarterMessage))
                 {
                   // Id 0 is the base, id 1 the starter, and ids 2 to 31 are lane timers.
                   if (msgBuff[1] == 0)
@@ -761,7 +759,6 @@ namespace DolphinInterface
 
       ushort tempCurrentEvent;
       ushort tempCurrentHeat;
-      Byte tempByte;
       Byte[] reply = new Byte[5];
 
       //Request was invalid so echo back message to base.
@@ -789,10 +786,8 @@ namespace DolphinInterface
           }
           // The number is split into bits 7 to 10 and bits 0 to 6, e.g. event 300 gives reply[2] =
           // 0x10 | 2 = 0x12 and reply[3] = 44; values above 2047 lose their high bits.
-          tempByte = (Byte)((tempCurrentEvent) >> 7);
-          tempByte &= 0xF;
-          reply[2] |= tempByte;
-          reply[3] = (Byte)(tempCurrentEvent);
+          reply[2] |= (Byte)((tempCurrentEvent >> 7) & 0xF);
+          reply[3] = (Byte)tempCurrentEvent;
           reply[3] &= 0x7F;
           currParam = ResponseParameter.HEAT;
         }
@@ -803,10 +798,8 @@ namespace DolphinInterface
           {
             tempCurrentHeat = currentHeat;
           }
-          tempByte = (Byte)((tempCurrentHeat) >> 7);
-          tempByte &= 0xF;
-          reply[2] |= tempByte;
-          reply[3] = (Byte)(tempCurrentHeat);
+          reply[2] |= (Byte)((tempCurrentHeat >> 7) & 0xF);
+          reply[3] = (Byte)tempCurrentHeat;
           reply[3] &= 0x7F;
           currParam = ResponseParameter.SBEN;
         }
@@ -843,16 +836,11 @@ namespace DolphinInterface
           // For 10 lines and 10 lanes: bit 3 of the line count sets reply[2] bit 0, and its low
           // bits (2) go in bits 4 to 6, so reply[3] = 0x0A | 0x20 = 0x2A.
           reply[2] = 0x30;
-          Byte scrollTimeb2_1 = displayScrollTime;
-          reply[2] |= (byte)(scrollTimeb2_1<<1);
-          Byte numOfLanesb0 = numberOfScoreboardLines;
-          numOfLanesb0 &= 0x8;
-          reply[2] |= (byte)(numOfLanesb0>>3);
-          
+          reply[2] |= (byte)(displayScrollTime << 1);
+          reply[2] |= (byte)((numberOfScoreboardLines & 0x8) >> 3);
+
           reply[3] = numberOfLanesInPool;
-          Byte numOfLanesb3_1 = numberOfScoreboardLines;
-          numOfLanesb3_1 &= 0x7;
-          reply[3] |= (byte)(numOfLanesb3_1 << 4);
+          reply[3] |= (byte)((numberOfScoreboardLines & 0x7) << 4);
           
           currParam = ResponseParameter.SBINTENSITY;
         }
@@ -875,19 +863,13 @@ namespace DolphinInterface
         //Request was valid and base needs TOD.
         else if (currParam == ResponseParameter.TIMEOFDAY)
         {
-          DateTime tempDateTime = System.DateTime.Now;
-          Byte tod_b4_1 = 0x40;
-          Byte tod_b0 = 0;
-          Byte tod_b5_1;
+          DateTime now = DateTime.Now;
           // The hour is split so that its low bit can travel in the minute byte, e.g. 13:30 gives
           // 0x46 and 0x5E.
-          tod_b4_1 |= (Byte)(tempDateTime.Hour >> 1);
-          tod_b0 = (Byte)(tempDateTime.Hour & 0x1);
-          tod_b5_1 = (Byte)tempDateTime.Minute;
-          if (tod_b0 > 0)
-            tod_b5_1 |= 0x40;
-          reply[2] = tod_b4_1;
-          reply[3] = tod_b5_1;
+          reply[2] = (Byte)(0x40 | (now.Hour >> 1));
+          reply[3] = (Byte)now.Minute;
+          if ((now.Hour & 0x1) > 0)
+            reply[3] |= 0x40;
           sendTimeOfDayFlag = false;
           currParam = ResponseParameter.EVENT;
         }
@@ -944,18 +926,12 @@ namespace DolphinInterface
       baseMessage.sbIntensity = (Byte)(msgBuff[9] & 0x7);
       baseMessage.lap = (Byte)(msgBuff[8] & 0x7F);
 
-      System.Char myChar;
       // Data bytes 3 to 7 are taken as characters and joined into the firmware revision string.
-      myChar = (char)(msgBuff[3]);
-      baseMessage.baseFirmwareRevision = myChar.ToString();
-      myChar = (char)(msgBuff[4]);
-      baseMessage.baseFirmwareRevision += myChar.ToString();
-      myChar = (char)(msgBuff[5]);
-      baseMessage.baseFirmwareRevision += myChar.ToString();
-      myChar = (char)(msgBuff[6]);
-      baseMessage.baseFirmwareRevision += myChar.ToString();
-      myChar = (char)(msgBuff[7]);
-      baseMessage.baseFirmwareRevision += myChar.ToString();
+      baseMessage.baseFirmwareRevision = ((char)msgBuff[3]).ToString();
+      baseMessage.baseFirmwareRevision += (char)msgBuff[4];
+      baseMessage.baseFirmwareRevision += (char)msgBuff[5];
+      baseMessage.baseFirmwareRevision += (char)msgBuff[6];
+      baseMessage.baseFirmwareRevision += (char)msgBuff[7];
 
       forwardBaseMessage(baseMessage);
     }
@@ -999,8 +975,8 @@ namespace DolphinInterface
       timerMessage.lane = (Byte)((msgBuff[1] - 2) / 3 + 1);
       timerMessage.timerNumber = (Byte)(((msgBuff[1] + 1) % 3) + 1);
 
-      Byte battery = (Byte)(msgBuff[3]);
-      Byte signal = (Byte)(msgBuff[4]);
+      Byte battery = msgBuff[3];
+      Byte signal = msgBuff[4];
       // Battery and signal are capped at 100 so they can be shown as percentages.
       if(battery>100)
         battery =100;
@@ -1008,27 +984,12 @@ namespace DolphinInterface
         signal = 100;
       timerMessage.battery =battery;
       timerMessage.signal = signal;
-      UInt32 tempByte4;
-      UInt32 tempByte32;
       // The raw time is rebuilt from four 7-bit bytes and a final nibble, shifted 25, 18, 11, 4
       // and 0.
-      tempByte4 = (UInt32)(msgBuff[5]);
-      tempByte4 <<= 25;
-      tempByte32 = tempByte4;
-      tempByte4 = (UInt32)(msgBuff[6]);
-      tempByte4 <<= 18;
-      tempByte32 |= tempByte4;
-      tempByte4 = (UInt32)(msgBuff[7]);
-      tempByte4 <<= 11;
-      tempByte32 |= tempByte4;
-      tempByte4 = (UInt32)(msgBuff[8]);
-      tempByte4 <<= 4;
-      tempByte32 |= tempByte4;
-      tempByte4 = (UInt32)(msgBuff[9] & 0xF);
-      tempByte32 |= tempByte4;
-      timerMessage.time = tempByte32;
+      timerMessage.time = ((UInt32)msgBuff[5] << 25) | ((UInt32)msgBuff[6] << 18) | ((UInt32)msgBuff[7] << 11) |
+        ((UInt32)msgBuff[8] << 4) | (UInt32)(msgBuff[9] & 0xF);
       // Divides by 10 rounding to the nearest, e.g. raw 12345 gives 1235 hundredths.
-      timerMessage.timeInHundredths = (Int32)((tempByte32 + 5) / 10);
+      timerMessage.timeInHundredths = (Int32)((timerMessage.time + 5) / 10);
 
       if ((msgBuff[9] & 0x40) != 0)
         timerMessage.off = true;
@@ -1096,32 +1057,17 @@ namespace DolphinInterface
       // The starter counter comes from data byte 2; the time fields use the same layout as timer
       // messages.
       starterMessage.counter = (Byte)(msgBuff[2] & 0x7F);
-      Byte battery = (Byte)(msgBuff[3]);
-      Byte signal = (Byte)(msgBuff[4]);
+      Byte battery = msgBuff[3];
+      Byte signal = msgBuff[4];
       if (battery > 100)
         battery = 100;
       if (signal > 100)
         signal = 100;
       starterMessage.battery = battery;
       starterMessage.signal = signal;
-      UInt32 tempByte4;
-      UInt32 tempByte32;
-      tempByte4 = (UInt32)(msgBuff[5]);
-      tempByte4 <<= 25;
-      tempByte32 = tempByte4;
-      tempByte4 = (UInt32)(msgBuff[6]);
-      tempByte4 <<= 18;
-      tempByte32 |= tempByte4;
-      tempByte4 = (UInt32)(msgBuff[7]);
-      tempByte4 <<= 11;
-      tempByte32 |= tempByte4;
-      tempByte4 = (UInt32)(msgBuff[8]);
-      tempByte4 <<= 4;
-      tempByte32 |= tempByte4;
-      tempByte4 = (UInt32)(msgBuff[9] & 0xF);
-      tempByte32 |= tempByte4;
-      starterMessage.time = tempByte32;
-      starterMessage.timeInHundredths = (Int32)((tempByte32 + 5) / 10);
+      starterMessage.time = ((UInt32)msgBuff[5] << 25) | ((UInt32)msgBuff[6] << 18) | ((UInt32)msgBuff[7] << 11) |
+        ((UInt32)msgBuff[8] << 4) | (UInt32)(msgBuff[9] & 0xF);
+      starterMessage.timeInHundredths = (Int32)((starterMessage.time + 5) / 10);
 
       if ((msgBuff[9] & 0x40) != 0)
         starterMessage.off = true;
@@ -1150,15 +1096,15 @@ namespace DolphinInterface
     private void processProgStartMessage(Byte[] message)
     {
       progMsgType = PROG_START;
-      progData1 = (Byte)(message[1] & (Byte)(0x7F));
-      progData2 = (Byte)(message[2] & (Byte)(0x7F));
-      progData2 = (Byte)(message[3] & (Byte)(0x7F));
+      progData1 = (Byte)(message[1] & 0x7F);
+      progData2 = (Byte)(message[2] & 0x7F);
+      progData2 = (Byte)(message[3] & 0x7F);
       progEventWaitHandle.Set();
     }
     private void processProgEndMessage(Byte[] message)
     {
       progMsgType = PROG_START;
-      progData1 = (Byte)(message[1] & (Byte)(0x7F));
+      progData1 = (Byte)(message[1] & 0x7F);
       progData2 = message[2];
       progEventWaitHandle.Set();
     }
