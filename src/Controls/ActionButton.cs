@@ -75,7 +75,7 @@ namespace Dolphin50.Controls
             controlClicked(this, null);
         }
 
-        private void DirectionButton_Paint(object sender, PaintEventArgs e)
+        private void ActionButton_Paint(object sender, PaintEventArgs e)
         {
             Graphics graphics = e.Graphics;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -92,14 +92,14 @@ namespace Dolphin50.Controls
             solidBrush.Dispose();
         }
 
-        private void DirectionButton_MouseDown(object sender, MouseEventArgs e)
+        private void ActionButton_MouseDown(object sender, MouseEventArgs e)
         {
             // Pressed always shows red. Mouse-up then picks the colour from active, then selected,
             // else gray.
             BackColor = Color.Red;
         }
 
-        private void DirectionButton_MouseUp(object sender, MouseEventArgs e)
+        private void ActionButton_MouseUp(object sender, MouseEventArgs e)
         {
             if (active)
             {
@@ -131,9 +131,9 @@ namespace Dolphin50.Controls
             BackColor = Color.Gray;
             Name = "ActionButton";
             Size = new Size(70, 34);
-            Paint += new PaintEventHandler(DirectionButton_Paint);
-            MouseDown += new MouseEventHandler(DirectionButton_MouseDown);
-            MouseUp += new MouseEventHandler(DirectionButton_MouseUp);
+            Paint += new PaintEventHandler(ActionButton_Paint);
+            MouseDown += new MouseEventHandler(ActionButton_MouseDown);
+            MouseUp += new MouseEventHandler(ActionButton_MouseUp);
             ResumeLayout(false);
         }
     }

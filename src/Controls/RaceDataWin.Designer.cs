@@ -34,7 +34,7 @@ namespace Dolphin50.Controls
             this.timeLbl = new System.Windows.Forms.Label();
             this.placeLbl = new System.Windows.Forms.Label();
             this.laneLbl = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.raceInfoPanel = new System.Windows.Forms.Panel();
             this.logAB = new Dolphin50.Controls.ActionButton();
             this.eventNameLbl = new System.Windows.Forms.Label();
             this.nextHeatBtn = new Dolphin50.Controls.DirectionButton();
@@ -44,7 +44,7 @@ namespace Dolphin50.Controls
             this.heatLbl = new System.Windows.Forms.Label();
             this.eventLbl = new System.Windows.Forms.Label();
             this.headerPanel.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.raceInfoPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // headerPanel
@@ -115,21 +115,21 @@ namespace Dolphin50.Controls
             this.laneLbl.Text = "Lane";
             this.laneLbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // panel1
+            // raceInfoPanel
             // 
-            this.panel1.BackColor = System.Drawing.Color.Navy;
-            this.panel1.Controls.Add(this.logAB);
-            this.panel1.Controls.Add(this.eventNameLbl);
-            this.panel1.Controls.Add(this.nextHeatBtn);
-            this.panel1.Controls.Add(this.prevHeatBtn);
-            this.panel1.Controls.Add(this.nextEventBtn);
-            this.panel1.Controls.Add(this.prevEventBtn);
-            this.panel1.Controls.Add(this.heatLbl);
-            this.panel1.Controls.Add(this.eventLbl);
-            this.panel1.Location = new System.Drawing.Point(501, 50);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(400, 450);
-            this.panel1.TabIndex = 1;
+            this.raceInfoPanel.BackColor = System.Drawing.Color.Navy;
+            this.raceInfoPanel.Controls.Add(this.logAB);
+            this.raceInfoPanel.Controls.Add(this.eventNameLbl);
+            this.raceInfoPanel.Controls.Add(this.nextHeatBtn);
+            this.raceInfoPanel.Controls.Add(this.prevHeatBtn);
+            this.raceInfoPanel.Controls.Add(this.nextEventBtn);
+            this.raceInfoPanel.Controls.Add(this.prevEventBtn);
+            this.raceInfoPanel.Controls.Add(this.heatLbl);
+            this.raceInfoPanel.Controls.Add(this.eventLbl);
+            this.raceInfoPanel.Location = new System.Drawing.Point(501, 50);
+            this.raceInfoPanel.Name = "raceInfoPanel";
+            this.raceInfoPanel.Size = new System.Drawing.Size(400, 450);
+            this.raceInfoPanel.TabIndex = 1;
             // 
             // logAB
             // 
@@ -214,7 +214,7 @@ namespace Dolphin50.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(60)))));
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.raceInfoPanel);
             this.Controls.Add(this.headerPanel);
             this.DoubleBuffered = true;
             this.Location = new System.Drawing.Point(0, 130);
@@ -222,7 +222,7 @@ namespace Dolphin50.Controls
             this.Name = "RaceDataWin";
             this.Size = new System.Drawing.Size(900, 500);
             this.headerPanel.ResumeLayout(false);
-            this.panel1.ResumeLayout(false);
+            this.raceInfoPanel.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -235,7 +235,7 @@ namespace Dolphin50.Controls
         private System.Windows.Forms.Label dqLbl;
         private System.Windows.Forms.Label timeLbl;
         private System.Windows.Forms.Label emptyLbl;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel raceInfoPanel;
         private System.Windows.Forms.Label heatLbl;
         private System.Windows.Forms.Label eventLbl;
         private DirectionButton nextEventBtn;

@@ -13,7 +13,7 @@ namespace Dolphin50.Controls
 		System.ComponentModel.IContainer components;
 
 		GroupBox aTimersGB;
-		GroupBox bTimers;
+		GroupBox bTimersGB;
 		GroupBox cTimersGB;
 		GroupBox starterGB;
 		LevelControl starterLC;
@@ -412,7 +412,7 @@ namespace Dolphin50.Controls
 			this.tA3LC = new Dolphin50.Controls.LevelControl();
 			this.tA2LC = new Dolphin50.Controls.LevelControl();
 			this.tA1LC = new Dolphin50.Controls.LevelControl();
-			this.bTimers = new System.Windows.Forms.GroupBox();
+			this.bTimersGB = new System.Windows.Forms.GroupBox();
 			this.tB10LC = new Dolphin50.Controls.LevelControl();
 			this.tB9LC = new Dolphin50.Controls.LevelControl();
 			this.tB8LC = new Dolphin50.Controls.LevelControl();
@@ -438,7 +438,7 @@ namespace Dolphin50.Controls
 			this.starterLC = new Dolphin50.Controls.LevelControl();
 			this.programBtn = new ActionButton();
 			this.aTimersGB.SuspendLayout();
-			this.bTimers.SuspendLayout();
+			this.bTimersGB.SuspendLayout();
 			this.cTimersGB.SuspendLayout();
 			this.starterGB.SuspendLayout();
 			this.SuspendLayout();
@@ -584,26 +584,26 @@ namespace Dolphin50.Controls
 			this.tA1LC.Size = new System.Drawing.Size(198, 33);
 			this.tA1LC.TabIndex = 1;
 			// 
-			// bTimers
+			// bTimersGB
 			// 
-			this.bTimers.Controls.Add(tB10LC);
-			this.bTimers.Controls.Add(tB9LC);
-			this.bTimers.Controls.Add(tB8LC);
-			this.bTimers.Controls.Add(tB7LC);
-			this.bTimers.Controls.Add(tB6LC);
-			this.bTimers.Controls.Add(tB5LC);
-			this.bTimers.Controls.Add(tB4LC);
-			this.bTimers.Controls.Add(tB3LC);
-			this.bTimers.Controls.Add(tB2LC);
-			this.bTimers.Controls.Add(tB1LC);
-			this.bTimers.Font = global::Dolphin50.Globals.font12Reg;
-			this.bTimers.ForeColor = System.Drawing.Color.White;
-			this.bTimers.Location = new System.Drawing.Point(460, 20);
-			this.bTimers.Name = "bTimers";
-			this.bTimers.Size = new System.Drawing.Size(202, 460);
-			this.bTimers.TabIndex = 12;
-			this.bTimers.TabStop = false;
-			this.bTimers.Text = "B Timers";
+			this.bTimersGB.Controls.Add(tB10LC);
+			this.bTimersGB.Controls.Add(tB9LC);
+			this.bTimersGB.Controls.Add(tB8LC);
+			this.bTimersGB.Controls.Add(tB7LC);
+			this.bTimersGB.Controls.Add(tB6LC);
+			this.bTimersGB.Controls.Add(tB5LC);
+			this.bTimersGB.Controls.Add(tB4LC);
+			this.bTimersGB.Controls.Add(tB3LC);
+			this.bTimersGB.Controls.Add(tB2LC);
+			this.bTimersGB.Controls.Add(tB1LC);
+			this.bTimersGB.Font = global::Dolphin50.Globals.font12Reg;
+			this.bTimersGB.ForeColor = System.Drawing.Color.White;
+			this.bTimersGB.Location = new System.Drawing.Point(460, 20);
+			this.bTimersGB.Name = "bTimersGB";
+			this.bTimersGB.Size = new System.Drawing.Size(202, 460);
+			this.bTimersGB.TabIndex = 12;
+			this.bTimersGB.TabStop = false;
+			this.bTimersGB.Text = "B Timers";
 			// 
 			// tB10LC
 			// 
@@ -908,14 +908,14 @@ namespace Dolphin50.Controls
 			this.Controls.Add(this.programBtn);
 			this.Controls.Add(this.starterGB);
 			this.Controls.Add(this.cTimersGB);
-			this.Controls.Add(this.bTimers);
+			this.Controls.Add(this.bTimersGB);
 			this.Controls.Add(this.aTimersGB);
 			this.DoubleBuffered = true;
 			this.Location = new System.Drawing.Point(0, 130);
 			this.Name = "SignalsWin";
 			this.Size = new System.Drawing.Size(900, 500);
 			this.aTimersGB.ResumeLayout(false);
-			this.bTimers.ResumeLayout(false);
+			this.bTimersGB.ResumeLayout(false);
 			this.cTimersGB.ResumeLayout(false);
 			this.starterGB.ResumeLayout(false);
 			this.ResumeLayout(false);

@@ -320,7 +320,7 @@ namespace Dolphin50.Controls
         private Label timerALbl;
         private Label splitLbl;
         private Label finalLbl;
-        private Panel panel1;
+        private Panel raceInfoPanel;
         private Label eventNameLbl;
         private Label heatLbl;
         private Label eventLbl;
@@ -389,7 +389,7 @@ namespace Dolphin50.Controls
             this.finalLbl = new System.Windows.Forms.Label();
             this.timerALbl = new System.Windows.Forms.Label();
             this.splitLbl = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.raceInfoPanel = new System.Windows.Forms.Panel();
             this.laneLbl = new System.Windows.Forms.Label();
             this.backLbl = new System.Windows.Forms.Label();
             this.eventNameLbl = new System.Windows.Forms.Label();
@@ -446,7 +446,7 @@ namespace Dolphin50.Controls
             this.split10Lbl = new System.Windows.Forms.Label();
             this.split9Lbl = new System.Windows.Forms.Label();
             this.headerPanel.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.raceInfoPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // headerPanel
@@ -529,18 +529,18 @@ namespace Dolphin50.Controls
             this.splitLbl.Text = "Split";
             this.splitLbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // panel1
+            // raceInfoPanel
             // 
-            this.panel1.BackColor = System.Drawing.Color.Navy;
-            this.panel1.Controls.Add(this.laneLbl);
-            this.panel1.Controls.Add(this.backLbl);
-            this.panel1.Controls.Add(this.eventNameLbl);
-            this.panel1.Controls.Add(this.heatLbl);
-            this.panel1.Controls.Add(this.eventLbl);
-            this.panel1.Location = new System.Drawing.Point(571, 50);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(330, 450);
-            this.panel1.TabIndex = 1;
+            this.raceInfoPanel.BackColor = System.Drawing.Color.Navy;
+            this.raceInfoPanel.Controls.Add(this.laneLbl);
+            this.raceInfoPanel.Controls.Add(this.backLbl);
+            this.raceInfoPanel.Controls.Add(this.eventNameLbl);
+            this.raceInfoPanel.Controls.Add(this.heatLbl);
+            this.raceInfoPanel.Controls.Add(this.eventLbl);
+            this.raceInfoPanel.Location = new System.Drawing.Point(571, 50);
+            this.raceInfoPanel.Name = "raceInfoPanel";
+            this.raceInfoPanel.Size = new System.Drawing.Size(330, 450);
+            this.raceInfoPanel.TabIndex = 1;
             // 
             // laneLbl
             // 
@@ -1171,14 +1171,14 @@ namespace Dolphin50.Controls
             this.Controls.Add(this.t3ALbl);
             this.Controls.Add(this.t2ALbl);
             this.Controls.Add(this.t1ALbl);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.raceInfoPanel);
             this.Controls.Add(this.headerPanel);
             this.DoubleBuffered = true;
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "TimeDetailWin";
             this.Size = new System.Drawing.Size(900, 500);
             this.headerPanel.ResumeLayout(false);
-            this.panel1.ResumeLayout(false);
+            this.raceInfoPanel.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

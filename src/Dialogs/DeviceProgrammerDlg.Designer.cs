@@ -40,7 +40,7 @@ namespace Dolphin50.Dialogs
             this.timersRB = new System.Windows.Forms.RadioButton();
             this.starterRB = new System.Windows.Forms.RadioButton();
             this.baseRB = new System.Windows.Forms.RadioButton();
-            this.label1 = new System.Windows.Forms.Label();
+            this.statusLbl = new System.Windows.Forms.Label();
             this.scoreboardRB = new System.Windows.Forms.RadioButton();
             this.SuspendLayout();
             // 
@@ -160,16 +160,16 @@ namespace Dolphin50.Dialogs
             this.baseRB.UseVisualStyleBackColor = true;
             this.baseRB.CheckedChanged += new System.EventHandler(this.baseRB_CheckedChanged);
             // 
-            // label1
+            // statusLbl
             // 
-            this.label1.Font = Globals.font1575Reg;
-            this.label1.Location = new System.Drawing.Point(16, 37);
-            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(508, 65);
-            this.label1.TabIndex = 26;
-            this.label1.Text = "Select Device to Program";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.statusLbl.Font = Globals.font1575Reg;
+            this.statusLbl.Location = new System.Drawing.Point(16, 37);
+            this.statusLbl.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.statusLbl.Name = "statusLbl";
+            this.statusLbl.Size = new System.Drawing.Size(508, 65);
+            this.statusLbl.TabIndex = 26;
+            this.statusLbl.Text = "Select Device to Program";
+            this.statusLbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // scoreboardRB
             // 
@@ -200,7 +200,7 @@ namespace Dolphin50.Dialogs
             this.Controls.Add(this.timersRB);
             this.Controls.Add(this.starterRB);
             this.Controls.Add(this.baseRB);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.statusLbl);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -224,7 +224,7 @@ namespace Dolphin50.Dialogs
         private System.Windows.Forms.RadioButton timersRB;
         private System.Windows.Forms.RadioButton starterRB;
         private System.Windows.Forms.RadioButton baseRB;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label statusLbl;
         private System.Windows.Forms.RadioButton scoreboardRB;
     }
 }

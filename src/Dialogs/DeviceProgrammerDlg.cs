@@ -75,7 +75,7 @@ namespace Dolphin50.Dialogs
 			scoreboardRB.Hide();
 			nextBtn.Hide();
 
-			label1.Text = "Specify Source File";
+			statusLbl.Text = "Specify Source File";
 			browseBtn.Show();
 			sourceFileTB.Show();
 			startBtn.Show();
@@ -152,19 +152,19 @@ namespace Dolphin50.Dialogs
 			// values that those checks replace.
 			if ( selectedDevice == TargetDevice.BASE )
 			{
-				label1.Text = "Uploading Dolphin Base Code" + "\n" + "Do Not Interrupt";
+				statusLbl.Text = "Uploading Dolphin Base Code" + "\n" + "Do Not Interrupt";
 			}
 			else if ( selectedDevice == TargetDevice.STARTER )
 			{
-				label1.Text = "Uploading Dolphin Starter Code" + "\n" + "Do Not Interrupt";
+				statusLbl.Text = "Uploading Dolphin Starter Code" + "\n" + "Do Not Interrupt";
 			}
 			else if ( selectedDevice == TargetDevice.TIMERS )
 			{
-				label1.Text = "Uploading Dolphin Timer Code" + "\n" + "Do Not Interrupt";
+				statusLbl.Text = "Uploading Dolphin Timer Code" + "\n" + "Do Not Interrupt";
 			}
 			else if(selectedDevice == TargetDevice.SCOREBOARD)
 			{
-				label1.Text = "Uploading Dolphin Scoreboard Code" + "\n" + "Do Not Interrupt";
+				statusLbl.Text = "Uploading Dolphin Scoreboard Code" + "\n" + "Do Not Interrupt";
 			}
 
 			if ( fileName.EndsWith( "DB2", StringComparison.OrdinalIgnoreCase ) )
@@ -227,49 +227,49 @@ namespace Dolphin50.Dialogs
 			{
 				case ProgrammingStatus.BAD_FILE_BAD_DATA :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "Bad File";
+					statusLbl.Text = "Error!" + "\n" + "Bad File";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.BAD_FILE_WRONG_DEVICE_TYPE :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "Wrong Device Type";
+					statusLbl.Text = "Error!" + "\n" + "Wrong Device Type";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.BAD_FILE_WRONG_SIZE :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "File is Wrong Size";
+					statusLbl.Text = "Error!" + "\n" + "File is Wrong Size";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.BASE_NOT_RESPONDING :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "Base is not Responding";
+					statusLbl.Text = "Error!" + "\n" + "Base is not Responding";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.COMMUNICATION_ERROR :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "Communication Error";
+					statusLbl.Text = "Error!" + "\n" + "Communication Error";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.COMMUNICATION_ERROR_BLOCK_ERROR :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "Communication Block Error";
+					statusLbl.Text = "Error!" + "\n" + "Communication Block Error";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.NO_BASE_DETECTED :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "No Base Detected";
+					statusLbl.Text = "Error!" + "\n" + "No Base Detected";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
@@ -281,21 +281,21 @@ namespace Dolphin50.Dialogs
 					break ;
 				case ProgrammingStatus.PROGRAMMING_CANCELLED :
 					progressBar.Hide();
-					label1.Text = "Programming Canceled";
+					statusLbl.Text = "Programming Canceled";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.SYSTEM_NOT_IN_RESET :
 					progressBar.Hide();
-					label1.Text = "Error!" + "\n" + "System Not In Reset";
+					statusLbl.Text = "Error!" + "\n" + "System Not In Reset";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;
 					break ;
 				case ProgrammingStatus.FINISHED :
 					progressBar.Hide();
-					label1.Text = "Programming Finished" + "\n" + "Reset all devices";
+					statusLbl.Text = "Programming Finished" + "\n" + "Reset all devices";
 					quitBtn.Show();
 					cancelBtn.Hide();
 					programming = false ;

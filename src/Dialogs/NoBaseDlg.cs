@@ -14,7 +14,7 @@ namespace Dolphin50.Dialogs
         private IContainer components;
 
         private Button closeBtn;
-        private Label firmwareVersionLbl;
+        private Label messageLbl;
 
         public NoBaseDlg()
         {
@@ -39,7 +39,7 @@ namespace Dolphin50.Dialogs
         {
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(NoBaseDlg));
             closeBtn = new Button();
-            firmwareVersionLbl = new Label();
+            messageLbl = new Label();
             SuspendLayout();
             closeBtn.DialogResult = DialogResult.Cancel;
             closeBtn.Font = Globals.font12Reg;
@@ -51,19 +51,19 @@ namespace Dolphin50.Dialogs
             closeBtn.Text = "Close";
             closeBtn.UseVisualStyleBackColor = true;
             closeBtn.Click += new EventHandler(closeBtn_Click);
-            firmwareVersionLbl.Font = Globals.font138Reg;
-            firmwareVersionLbl.ForeColor = Color.White;
-            firmwareVersionLbl.Location = new Point(11, 43);
-            firmwareVersionLbl.Margin = new Padding(2, 0, 2, 0);
-            firmwareVersionLbl.Name = "firmwareVersionLbl";
-            firmwareVersionLbl.Size = new Size(553, 144);
-            firmwareVersionLbl.TabIndex = 13;
-            firmwareVersionLbl.Text = "The Dolphin Wireless Timing System base unit must be connected to the USB port in order for this Application to run!";
-            firmwareVersionLbl.TextAlign = ContentAlignment.MiddleCenter;
+            messageLbl.Font = Globals.font138Reg;
+            messageLbl.ForeColor = Color.White;
+            messageLbl.Location = new Point(11, 43);
+            messageLbl.Margin = new Padding(2, 0, 2, 0);
+            messageLbl.Name = "messageLbl";
+            messageLbl.Size = new Size(553, 144);
+            messageLbl.TabIndex = 13;
+            messageLbl.Text = "The Dolphin Wireless Timing System base unit must be connected to the USB port in order for this Application to run!";
+            messageLbl.TextAlign = ContentAlignment.MiddleCenter;
             AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.Navy;
             ClientSize = new Size(575, 309);
-            Controls.Add(firmwareVersionLbl);
+            Controls.Add(messageLbl);
             Controls.Add(closeBtn);
             Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             FormBorderStyle = FormBorderStyle.FixedSingle;

@@ -202,7 +202,7 @@ namespace Dolphin50.Tests
                         dialog.Controls["sourceFileTB"].Text = path;
                         App.ClickNow(dialog.Controls["startBtn"]);
                     });
-                    Assert.Equal(file.Item2, app.Text(dialog, "label1"));
+                    Assert.Equal(file.Item2, app.Text(dialog, "statusLbl"));
                     Assert.True(app.Ui(() => dialog.Controls["quitBtn"].Visible && !dialog.Controls["cancelBtn"].Visible));
                 }
                 finally
@@ -265,7 +265,7 @@ namespace Dolphin50.Tests
                         App.ClickNow(dialog.Controls["startBtn"]);
                     });
                     Assert.Equal(ProgrammingStatus.FINISHED, uploadBase.Last());
-                    Assert.Equal("Programming Finished\nReset all devices", app.Text(dialog, "label1"));
+                    Assert.Equal("Programming Finished\nReset all devices", app.Text(dialog, "statusLbl"));
                     lock (uploadBase.Received)
                         Assert.Equal((byte)TargetDevice.TIMERS2, uploadBase.Received[0][2]);
                 }

@@ -63,8 +63,8 @@ namespace Dolphin50.Tests
         {
             RunRace(2, 2, new[] { 1, 1, 3100 }, new[] { 2, 1, 3050 }, new[] { 3, 1, 3100 });
             Assert.Equal(new[] { 2, 2 }, app.Ui(() => new[] { Globals.displayEventIndex, Globals.displayHeat }));
-            Assert.Equal("Event: (2)", app.Text(raceDataWin, "panel1", "eventLbl"));
-            Assert.Equal("Heat: 2", app.Text(raceDataWin, "panel1", "heatLbl"));
+            Assert.Equal("Event: (2)", app.Text(raceDataWin, "raceInfoPanel", "eventLbl"));
+            Assert.Equal("Heat: 2", app.Text(raceDataWin, "raceInfoPanel", "heatLbl"));
             Assert.Equal(new[] { "31.00", "30.50", "31.00", "00.00" }, new[] { 1, 2, 3, 4 }.Select(l => app.Text(Line(l), "timeLbl")));
             Assert.Equal(new[] { "2nd", "1st", "2nd", "" }, new[] { 1, 2, 3, 4 }.Select(l => app.Text(Line(l), "placeLbl")));
             Assert.Equal("", app.Text(app.Ui(() => liveWin.displayedLines[0]), "timeLbl"));   // the lanes are ready again
@@ -120,7 +120,7 @@ namespace Dolphin50.Tests
             Assert.Equal("2nd", app.Text(Line(1), "placeLbl"));
             app.Click(app.Ui(() => Line(1).Controls["timeLbl"]));
             TimeDetailWin detail = app.Ui(() => raceDataWin.Controls.OfType<TimeDetailWin>().Single());
-            Assert.Equal("Lane: 1", app.Text(detail, "panel1", "laneLbl"));
+            Assert.Equal("Lane: 1", app.Text(detail, "raceInfoPanel", "laneLbl"));
             Assert.Equal(new[] { "31.00", "31.04", "00.00", "31.02" }, new[] { "t1ALbl", "t1BLbl", "t1CLbl", "t1FLbl" }.Select(n => app.Text(detail, n)));
 
             Action<Keys[]> typeInEditor = keys =>
@@ -146,7 +146,7 @@ namespace Dolphin50.Tests
             Assert.Equal("1st", app.Text(Line(1), "placeLbl"));
             Assert.Equal("2nd", app.Text(Line(2), "placeLbl"));
 
-            app.Click(app.Ui(() => detail.Controls["panel1"].Controls["backLbl"]));
+            app.Click(app.Ui(() => detail.Controls["raceInfoPanel"].Controls["backLbl"]));
             Assert.True(app.Ui(() => detail.IsDisposed && !raceDataWin.Controls.OfType<TimeDetailWin>().Any()));
         }
 
