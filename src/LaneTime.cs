@@ -25,8 +25,7 @@ namespace Dolphin50
         }
         public void addSplit()
         {
-            SplitTime thisTime = new SplitTime();
-            splitTimes.Add(thisTime);
+            splitTimes.Add(new SplitTime());
         }
         public void addSplit(SplitTime splitTime)
         {
@@ -195,8 +194,7 @@ namespace Dolphin50
             {
                 for (int i = splitTimes.Count; i < splitNumber; i++)
                 {
-                    SplitTime thisSplitTime = new SplitTime();
-                    splitTimes.Add(thisSplitTime);
+                    splitTimes.Add(new SplitTime());
                 }
             }
             // Only the chosen timer's time is overwritten. The other two keep their earlier values

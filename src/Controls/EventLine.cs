@@ -49,7 +49,7 @@ namespace Dolphin50.Controls
         {
             // FirstOrDefault updates only the first row when eventIndex values repeat. Field<int>
             // throws if an eventIndex cell is DBNull.
-            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault((DataRow x) => x.Field<int>("eventIndex") == eventIndex);
+            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault(x => x.Field<int>("eventIndex") == eventIndex);
             if (dataRow != null)
             {
                 eventNumber = eventNum;
@@ -58,26 +58,26 @@ namespace Dolphin50.Controls
             }
         }
 
-        public void setEventName(string en)
+        public void setEventName(string name)
         {
-            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault((DataRow x) => x.Field<int>("eventIndex") == eventIndex);
+            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault(x => x.Field<int>("eventIndex") == eventIndex);
             if (dataRow != null)
             {
-                eventName = en;
-                dataRow["eventName"] = en;
-                eventNameLbl.Text = en;
+                eventName = name;
+                dataRow["eventName"] = name;
+                eventNameLbl.Text = name;
             }
         }
 
-        public void setRound(Round rnd)
+        public void setRound(Round newRound)
         {
-            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault((DataRow x) => x.Field<int>("eventIndex") == eventIndex);
+            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault(x => x.Field<int>("eventIndex") == eventIndex);
             if (dataRow != null)
             {
                 // The enum is stored in the row as is. A value outside All, Prelim and Final is
                 // written but leaves the label unchanged.
-                dataRow["round"] = rnd;
-                switch (rnd)
+                dataRow["round"] = newRound;
+                switch (newRound)
                 {
                     case Round.All:
                         roundLbl.Text = "A";
@@ -89,29 +89,29 @@ namespace Dolphin50.Controls
                         roundLbl.Text = "F";
                         break;
                 }
-                round = rnd;
+                round = newRound;
             }
         }
 
-        public void setNumberOfHeats(int noh)
+        public void setNumberOfHeats(int heats)
         {
-            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault((DataRow x) => x.Field<int>("eventIndex") == eventIndex);
+            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault(x => x.Field<int>("eventIndex") == eventIndex);
             if (dataRow != null)
             {
-                dataRow["eventNumberOfHeats"] = noh;
-                heatsLbl.Text = noh+"";
-                numberOfHeats = noh;
+                dataRow["eventNumberOfHeats"] = heats;
+                heatsLbl.Text = heats+"";
+                numberOfHeats = heats;
             }
         }
 
-        public void setNumberOfSplits(int nos)
+        public void setNumberOfSplits(int splits)
         {
-            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault((DataRow x) => x.Field<int>("eventIndex") == eventIndex);
+            DataRow dataRow = Data.dataSet.Tables["EventsTable"].AsEnumerable().FirstOrDefault(x => x.Field<int>("eventIndex") == eventIndex);
             if (dataRow != null)
             {
-                dataRow["eventNumberOfSplits"] = nos;
-                splitsLbl.Text = nos+"";
-                numberOfSplits = nos;
+                dataRow["eventNumberOfSplits"] = splits;
+                splitsLbl.Text = splits+"";
+                numberOfSplits = splits;
             }
         }
 

@@ -137,7 +137,7 @@ using DolphinInterface;
       } // Foreach laneline
 
       // Places are given in the order this sort leaves the list.
-      psiL.Sort(new Classes.PSITimeSorter());
+      psiL.Sort(new PSITimeSorter());
 
       placeNum = 1;
       // Starting at -1 means the first ranked lane never counts as a tie.

@@ -1,5 +1,4 @@
 using Dolphin50.Classes;
-using Dolphin50.Controls;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -150,7 +149,7 @@ namespace Dolphin50.Controls
                 }
             }
 
-            sortList.Sort(new Classes.PSITimeSorter());
+            sortList.Sort(new PSITimeSorter());
 
             int itemPlace = 1;
             // Starts at -1 because no kept time can equal it, so the first entry never counts as a

@@ -229,13 +229,13 @@ namespace Dolphin50.Controls
 		/// lane 1 is the row labelled "Lane 0". Any lane outside 1 to 10, or a designation other
 		/// than A, B or C, changes nothing.
 		/// </summary>
-		public void setSignalAndBatteryLevel(TimerDesignation td, int lane, int signalLevel, int batteryLevel)
+		public void setSignalAndBatteryLevel(TimerDesignation timerLetter, int lane, int signalLevel, int batteryLevel)
 		{
 			// A device with no signal is stored with battery 0, so isBatteryLow skips it. For
 			// example, signal 0 with battery 10 is stored as 0 and is not flagged.
 			if (signalLevel == 0)
 				batteryLevel = 0;
-			if (td == TimerDesignation.TimerA)
+			if (timerLetter == TimerDesignation.TimerA)
 			{
 				switch (lane)
 				{
@@ -281,7 +281,7 @@ namespace Dolphin50.Controls
 						break;
 				}
 			}
-			if (td == TimerDesignation.TimerB)
+			if (timerLetter == TimerDesignation.TimerB)
 			{
 				switch (lane)
 				{
@@ -327,7 +327,7 @@ namespace Dolphin50.Controls
 						break;
 				}
 			}
-			if (td == TimerDesignation.TimerC)
+			if (timerLetter == TimerDesignation.TimerC)
 			{
 				switch (lane)
 				{

@@ -139,8 +139,7 @@ namespace Dolphin50.Dialogs
 
 			BinaryReader br = new BinaryReader(fs);
 			long fileSize = new FileInfo( fileName ).Length ;
-			byte[] fileData = null ;
-			fileData = br.ReadBytes( (int) fileSize );
+			byte[] fileData = br.ReadBytes( (int) fileSize );
 			fs.Close();
 			fs.Dispose();
 			br.Close();
