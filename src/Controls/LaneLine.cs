@@ -9,7 +9,7 @@ namespace Dolphin50.Controls {
 	using System.Windows.Forms;
 
 	/// <summary>
-	/// Represents a single row in the <see cref="RaceForm"/> lane list.
+	/// Represents a single row in the <see cref="LiveWin"/> lane list.
 	/// </summary>
 	/// <seealso cref="UserControl" />
 	public class LaneLine : UserControl {
@@ -26,7 +26,7 @@ namespace Dolphin50.Controls {
 		/// </summary>
 		public int place = 0;
 		/// <summary>
-		/// The final time in milliseconds.
+		/// The final time in hundredths of a second.
 		/// </summary>
 		public int finalTime = 0;
 		/// <summary>
@@ -279,7 +279,7 @@ namespace Dolphin50.Controls {
 				} else if ((aGood) && (bGood) && (!cGood)) {
 					// use the average of the A and B timers
 					int sum = aStatus.time + bStatus.time;
-					// With two timers, the mean is rounded half up in whole milliseconds. For
+					// With two timers, the mean is rounded half up in whole hundredths. For
 					// example, 61230 + 61235 = 122465, and (122465 + 1) / 2 = 61233 rather than
 					// 61232.
 					finalTime = (sum + 1) / 2; // + 1 for rounding
@@ -376,7 +376,7 @@ namespace Dolphin50.Controls {
 		} // end of processTimerCTime
 
 		/// <summary>
-		/// Sets the predictedly final time.
+		/// Sets the final time.
 		/// </summary>
 		/// <param name="time">The time.</param>
 		public void setFinalTime(int time) {
@@ -400,7 +400,7 @@ namespace Dolphin50.Controls {
 		} // end of setPlace
 
 		/// <summary>
-		/// Gets the predictedly final time.
+		/// Gets the final time.
 		/// </summary>
 		/// <returns></returns>
 		public int getFinalTime() {

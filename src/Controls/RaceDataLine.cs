@@ -25,7 +25,7 @@ namespace Dolphin50.Controls {
 		/// </summary>
 		public int place = 0;
 		/// <summary>
-		/// The final time in milliseconds.
+		/// The final time in hundredths of a second.
 		/// </summary>
 		public int finalTime = 0;
 		/// <summary>
@@ -116,7 +116,7 @@ namespace Dolphin50.Controls {
 		} // end of setLaneDisplayNumber
 
 		/// <summary>
-		/// Sets the predictedly final time.
+		/// Sets the final time.
 		/// </summary>
 		/// <param name="time">The time.</param>
 		public void setFinalTime(int time) {
@@ -165,7 +165,7 @@ namespace Dolphin50.Controls {
 		} // end of clearLane
 
 		/// <summary>
-		/// Gets the final time in milliseconds.
+		/// Gets the final time in hundredths of a second.
 		/// </summary>
 		public int getFinalTime() {
 			return finalTime;
