@@ -245,12 +245,12 @@ namespace Dolphin50.Controls
             // cell holding the overall final time.
             if (numOfSplits == 1)
             {
-                int timeInHundreths=editTime();
+                int timeInHundredths=editTime();
 
                 // Any time editTime stored, zero included, updates the label and notifies listeners.
-                if (timeInHundreths > -1)
+                if (timeInHundredths > -1)
                 {
-                    t1FLbl.Text = Utils.convertTimeToString(timeInHundreths, true);
+                    t1FLbl.Text = Utils.convertTimeToString(timeInHundredths, true);
                     // Raised after the label changes, with this control's lane number, so
                     // listeners can refresh that lane.
                     laneFinalTimeUpdated(lane);

@@ -84,7 +84,7 @@ namespace DolphinInterface
       /// </summary>
       /// 
       BaseMessage = 1,     /// <summary>
-      /// StarterMessage: starterCommnadType, numOfSplits, Time(all bytes)
+      /// StarterMessage: starterCommandType, numOfSplits, Time(all bytes)
       /// </summary>
       /// 
       TimerMessage = 2,
@@ -110,7 +110,7 @@ namespace DolphinInterface
     private static ushort currentHeat;
     private readonly Object currentEventLock = new Object();
     private readonly Object currentHeatLock = new Object();
-    private bool progStartMsgRecieved;
+    private bool progStartMsgReceived;
     /// <summary>
     /// Written by the read thread and read by program() after the wait handle is set; they hold
     /// only the most recent upload reply.
@@ -211,7 +211,7 @@ namespace DolphinInterface
       cancelProgrammingFlag = false;
       programming = false;
       msgBuff = new byte[11];
-      progStartMsgRecieved = false;
+      progStartMsgReceived = false;
       readThreadMutex = new Mutex();
       progEventWaitHandle = new EventWaitHandle(false, EventResetMode.AutoReset);
       uint num_of_devices = 0;
@@ -329,7 +329,7 @@ namespace DolphinInterface
           // cancel, its start echo or a late reply, is cleared first.
           programming = true;
           cancelProgrammingFlag = false;
-          progStartMsgRecieved = false;
+          progStartMsgReceived = false;
           progEventWaitHandle.Reset();
           System.Threading.Thread progThread = new System.Threading.Thread(this.program);
           progThread.Name = "Programming Thread";
@@ -594,7 +594,7 @@ namespace DolphinInterface
       pmsg.progress = 100;
       forwardProgrammingMessage(pmsg);
       programming = false;
-      progStartMsgRecieved = false;
+      progStartMsgReceived = false;
     }
     private void forwardProgrammingMessage(ProgrammingMessage programmingMessage)
     {
@@ -679,10 +679,10 @@ namespace DolphinInterface
                   commandCode = (byte)(msgBuff[0] & 0x7F);
                   // Only the first PROG_START echo is passed on; repeats are dropped until a
                   // finished upload or the next one clears the flag.
-                  if ((commandCode != PROG_START) || (!progStartMsgRecieved))
+                  if ((commandCode != PROG_START) || (!progStartMsgReceived))
                   {
                     if (commandCode == PROG_START)
-                      progStartMsgRecieved = true;
+                      progStartMsgReceived = true;
                     if ((commandCode == PROG_START) ||
                       (commandCode == PROG_END) ||
                       (commandCode == LOAD_BLOCK) ||
@@ -713,7 +713,7 @@ namespace DolphinInterface
                 // rotation, except during an upload.
                 if (!programming)
                 {
-                  sendReponseToBase(msgBuff);
+                  sendResponseToBase(msgBuff);
                 }
                 commandCode = (byte)(msgBuff[0] & 0x7F);
                 if ((commandCode == (byte)MessageType.BadMessage) || (commandCode == (byte)MessageType.BaseMessage) ||
@@ -754,7 +754,7 @@ namespace DolphinInterface
     ///DATA3 -->  B1 
     ///DATA3 -->  B2 
     /// </summary>
-    private void sendReponseToBase(byte[] message)
+    private void sendResponseToBase(byte[] message)
     {
 
       ushort tempCurrentEvent;
@@ -1030,7 +1030,7 @@ namespace DolphinInterface
     /// DATA5 -->   0   TIME[21:15]                     0wwwwwww - Current time in 1/100 seconds (middle byte)
     /// DATA6 -->   0   TIME[14:8]                      0xxxxxxx - Current time in 1/100 seconds (middle byte)
     /// DATA7 -->   0   TIME[7:1]                       0yyyyyyy - Current time in 1/100 seconds (middle byte)
-    /// DATA8 -->   0   0   0   TOUT    ERR TIME[3:0]   0 0 0 t0TTTT - Media test, error, and Current time in 1/100 seconds (least significent nibble in right digit)
+    /// DATA8 -->   0   0   0   TOUT    ERR TIME[3:0]   0 0 0 t0TTTT - Media test, error, and Current time in 1/100 seconds (least significant nibble in right digit)
     /// </summary>
     /// <param name="message"></param>
     private void processStarterMessage(Byte[] message)
